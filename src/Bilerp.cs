@@ -1,0 +1,66 @@
+using Stride.Core.Mathematics;
+using VL.Lib.Mathematics;
+
+namespace Bilerp;
+
+public static class Bilerp
+{
+    /// <summary>
+    /// Returns (w, v): w runs along a→b, v along a→d, with c opposite a. Yields (-1, -1) when no
+    /// root or both candidate pairs fall strictly inside (0, 1).
+    /// </summary>
+    public static Vector2 InverseBilerp(Vector2 p, Vector2 a, Vector2 b, Vector2 c, Vector2 d)
+    {
+        var e = b - a;
+        var f = d - a;
+        // Zero when the shape is a parallelogram, which makes the equation linear.
+        var g = a - b + c - d;
+        var h = p - a;
+
+        float cross(Vector2 u, Vector2 v)
+        {
+            return Vector2Nodes.Cross(ref u, ref v);
+        }
+        var k = cross(g, f);
+        var j = cross(e, f) + cross(h, g);
+        var l = cross(h, e);
+        var i = cross(e, g);
+        var m = cross(e, f) + cross(g, h);
+        var n = cross(h, f);
+
+        float v, w, c0 = 0, c1=0;
+        // Near-zero k drops the quadratic in v, so v comes from the linear term.
+        if (System.Math.Abs(k) < 0.00001)
+        {
+            v = -l / j;
+            w = (h.X - f.X * v) / (e.X + g.X * v);
+        }
+        else if (System.Math.Abs(i) < 0.00001)
+        {
+            w = n / m;
+            v = (h.Y - e.Y * w) / (f.Y + g.Y * w);
+        }
+        else
+        {
+            var o = j * j - 4 * l * k;
+            if (o < 0.0)
+                return new Vector2(-1);
+
+            o = (float)System.Math.Sqrt(o);
+            v = (-j - o) / (2 * k);
+            c0 = (-j + o) / (2 * k);
+            w = (-m - o) / (2 * i);
+            c1 = (-m + o) / (2 * i);
+        }
+
+        var q = v > 0.0 && v < 1.0 && w > 0.0 && w < 1.0;
+        var t = c0 > 0.0 && c0 < 1.0 && c1 > 0.0 && c1 < 1.0;
+        var r = new Vector2(-1);
+        if (q && !t)
+            r = new Vector2(w, v);
+        // Non-short-circuit & still evaluates both flags, which are plain bools here.
+        if (!q & t)
+            r = new Vector2(c1, c0);
+        return r;
+    }
+}
