@@ -33,12 +33,12 @@ public static class Bilerp
         if (System.Math.Abs(k) < 0.00001)
         {
             v = -l / j;
-            w = (h.X - f.X * v) / (e.X + g.X * v);
+            w = Vector2.Dot(h - f * v, e + g * v) / (e + g * v).LengthSquared();
         }
         else if (System.Math.Abs(i) < 0.00001)
         {
             w = n / m;
-            v = (h.Y - e.Y * w) / (f.Y + g.Y * w);
+            v = Vector2.Dot(h - e * w, f + g * w) / (f + g * w).LengthSquared();
         }
         else
         {

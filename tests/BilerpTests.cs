@@ -19,6 +19,8 @@ public class BilerpTests
     {
         GivesBack(0.3f, 0.6f, new(0, 0), new(2, 0), new(3, 1), new(1, 1));
         GivesBack(0.3f, 0.6f, new(0, 0), new(2, 0), new(1.5f, 1), new(0.5f, 1));
+        GivesBack(0.3f, 0.6f, new(0, 0), new(0, 2), new(1, 2), new(1, 0));
+        GivesBack(0.5f, 0.5f, new(0, 0), new(0, 2), new(1, 1.5f), new(1, 0.5f));
     }
 
     [Fact]
