@@ -28,7 +28,7 @@ public static class Bilerp
         var m = cross(e, f) + cross(g, h);
         var n = cross(h, f);
 
-        float v, w, c0 = 0, c1=0;
+        float v, w, v2 = 0, w2 = 0;
         // Near-zero k drops the quadratic in v, so v comes from the linear term.
         if (System.Math.Abs(k) < 0.00001)
         {
@@ -48,19 +48,19 @@ public static class Bilerp
 
             o = (float)System.Math.Sqrt(o);
             v = (-j - o) / (2 * k);
-            c0 = (-j + o) / (2 * k);
+            v2 = (-j + o) / (2 * k);
             w = (-m - o) / (2 * i);
-            c1 = (-m + o) / (2 * i);
+            w2 = (-m + o) / (2 * i);
         }
 
         var q = v > 0.0 && v < 1.0 && w > 0.0 && w < 1.0;
-        var t = c0 > 0.0 && c0 < 1.0 && c1 > 0.0 && c1 < 1.0;
+        var t = v2 > 0.0 && v2 < 1.0 && w2 > 0.0 && w2 < 1.0;
         var r = new Vector2(-1);
         if (q && !t)
             r = new Vector2(w, v);
         // Non-short-circuit & still evaluates both flags, which are plain bools here.
         if (!q & t)
-            r = new Vector2(c1, c0);
+            r = new Vector2(w2, v2);
         return r;
     }
 }
