@@ -53,13 +53,13 @@ public static class Bilerp
             w2 = (-m + o) / (2 * i);
         }
 
-        var q = v > 0.0 && v < 1.0 && w > 0.0 && w < 1.0;
-        var t = v2 > 0.0 && v2 < 1.0 && w2 > 0.0 && w2 < 1.0;
+        var inside = v > 0.0 && v < 1.0 && w > 0.0 && w < 1.0;
+        var inside2 = v2 > 0.0 && v2 < 1.0 && w2 > 0.0 && w2 < 1.0;
         var r = new Vector2(-1);
-        if (q && !t)
+        if (inside && !inside2)
             r = new Vector2(w, v);
         // Non-short-circuit & still evaluates both flags, which are plain bools here.
-        if (!q & t)
+        if (!inside & inside2)
             r = new Vector2(w2, v2);
         return r;
     }
