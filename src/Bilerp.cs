@@ -58,8 +58,7 @@ public static class Bilerp
         var r = new Vector2(-1);
         if (inside && !inside2)
             r = new Vector2(w, v);
-        // Non-short-circuit & still evaluates both flags, which are plain bools here.
-        if (!inside & inside2)
+        if (!inside && inside2)
             r = new Vector2(w2, v2);
         return r;
     }
